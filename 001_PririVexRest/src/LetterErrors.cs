@@ -1,0 +1,7 @@
+namespace PririVex.Rest{
+    public class LetterErrors
+    {
+        public string ErrorMessage { get; set; }
+        public string ErrorCode { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace PririVex.Rest{
+    public class PrintType
+    {
+        public string Name { get; set; }
+        public string ItemId { get; set; }
+        public decimal Cost { get; set; }
+    }
+}
