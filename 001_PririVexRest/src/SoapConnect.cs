@@ -63,7 +63,7 @@ namespace PririVex.Rest{
 
                 var _resultDetais = _pririVexAPI.SendSubmitLetterForPosting(_letterEntityToSend, _userName, _password);
 
-                var reply = TranslateLetterResponse(_resultDetais, _letterEntityToSend.Addresses[0].ReceiverName);
+                var reply = TranslateLetterResponse(_resultDetais, _letterEntityToSend.Addresses[0].Addressee_Name);
 
                 LetterSendingComplete(reply);
             }

@@ -47,11 +47,11 @@ namespace XPSToPDF
 
                     BitmapFrame outputFrame = BitmapFrame.Create(rederTargetBitMapXpsPageAsImage);
                     pngEncoder.Frames.Add(outputFrame);
-                    // The encoder leaves the stream position at the end; the GDI+ image is still
+                    // The encoder leaves the stream position at the end; the XImage is still
                     // read from this stream, so it has to stay open until the page is drawn.
                     pngEncoder.Save(msTemp);
 
-                    // The PNG is decoded again through GDI+ because PDFsharp draws XImage objects;
+                    // The PNG is read again as an XImage because PDFsharp draws XImage objects;
                     // a null result skips the page, so no PDF page is added for it.
                     XImage imageOfCurrentXpsPage = CreateGdiImage(msTemp);
                     if (imageOfCurrentXpsPage != null)
@@ -83,7 +83,7 @@ namespace XPSToPDF
 
                         XGraphics pdfPageGraphicCanvas = XGraphics.FromPdfPage(pdfPage);
                         System.Drawing.Rectangle drawingRect = WorkOutRectangleAspectForImage(imageOfCurrentXpsPage, applyScaling, pdfPage);
-                        pdfPageGraphicCanvas.DrawImage(imageOfCurrentXpsPage, drawingRect);
+                        pdfPageGraphicCanvas.DrawImage(imageOfCurrentXpsPage, drawingRect.X, drawingRect.Y, drawingRect.Width, drawingRect.Height);
                         imageOfCurrentXpsPage.Dispose();
                     }
                     msTemp.Close();
@@ -142,7 +142,7 @@ namespace XPSToPDF
 
         /// <summary>
         /// This method is used to Create an XImage from an
-        /// image stream through GDI+
+        /// image stream
         /// </summary>
         /// <param name="stream">The image stream</param>
         /// <returns>A Processed XImage, or null if the stream could not be read</returns>
@@ -153,7 +153,7 @@ namespace XPSToPDF
             try
             {
                 // Any failure while decoding is swallowed and reported as null.
-                return XImage.FromGdiPlusImage(System.Drawing.Image.FromStream(stream));
+                return XImage.FromStream(stream);
             }
             catch (Exception)
             {

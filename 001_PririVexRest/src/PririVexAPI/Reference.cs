@@ -13,10 +13,19 @@ namespace PririVex.Rest.PririVexAPI {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private AddressForPosting[] AddressesField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private DataForPosting DataForPostingField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string[] FileAttachementGUIDsField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Guid LetterIDField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string SourceClientField;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -25,6 +34,16 @@ namespace PririVex.Rest.PririVexAPI {
             }
             set {
                 this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AddressForPosting[] Addresses {
+            get {
+                return this.AddressesField;
+            }
+            set {
+                this.AddressesField = value;
             }
         }
         
@@ -39,12 +58,32 @@ namespace PririVex.Rest.PririVexAPI {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] FileAttachementGUIDs {
+            get {
+                return this.FileAttachementGUIDsField;
+            }
+            set {
+                this.FileAttachementGUIDsField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid LetterID {
             get {
                 return this.LetterIDField;
             }
             set {
                 this.LetterIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SourceClient {
+            get {
+                return this.SourceClientField;
+            }
+            set {
+                this.SourceClientField = value;
             }
         }
     }
@@ -314,10 +353,19 @@ namespace PririVex.Rest.PririVexAPI {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private decimal CostOfLetterField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string[] ErrorMessagesField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int EstimatedCostField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string EstimatedDeliveryDayField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private decimal FundsLeftInYourAccountField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Guid GUIDField;
@@ -326,7 +374,13 @@ namespace PririVex.Rest.PririVexAPI {
         private long IDField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string LetterIdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private double SLATimeHoursField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string StatusField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool wasUploadedField;
@@ -338,6 +392,26 @@ namespace PririVex.Rest.PririVexAPI {
             }
             set {
                 this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal CostOfLetter {
+            get {
+                return this.CostOfLetterField;
+            }
+            set {
+                this.CostOfLetterField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] ErrorMessages {
+            get {
+                return this.ErrorMessagesField;
+            }
+            set {
+                this.ErrorMessagesField = value;
             }
         }
         
@@ -362,6 +436,16 @@ namespace PririVex.Rest.PririVexAPI {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal FundsLeftInYourAccount {
+            get {
+                return this.FundsLeftInYourAccountField;
+            }
+            set {
+                this.FundsLeftInYourAccountField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid GUID {
             get {
                 return this.GUIDField;
@@ -382,12 +466,32 @@ namespace PririVex.Rest.PririVexAPI {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LetterId {
+            get {
+                return this.LetterIdField;
+            }
+            set {
+                this.LetterIdField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public double SLATimeHours {
             get {
                 return this.SLATimeHoursField;
             }
             set {
                 this.SLATimeHoursField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Status {
+            get {
+                return this.StatusField;
+            }
+            set {
+                this.StatusField = value;
             }
         }
         
@@ -516,6 +620,63 @@ namespace PririVex.Rest.PririVexAPI {
         System.IAsyncResult BeginAuthenticateUser(string username, string password, System.AsyncCallback callback, object asyncState);
         
         void EndAuthenticateUser(System.IAsyncResult result);
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class AliveCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public AliveCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public bool Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class SendSubmitLetterForPostingCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public SendSubmitLetterForPostingCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public LetterForPostingResult Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((LetterForPostingResult)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class UploadDocumentCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public UploadDocumentCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public UploadedFileResult Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((UploadedFileResult)(this.results[0]));
+            }
+        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
