@@ -114,7 +114,7 @@ namespace PririVex.Rest
             var client = new WebClient();
             const string stringToPostTo = "https://www.postalletters.example/remote/filepostMulti.asp";
 
-            var uri = new Uri(stringToPostTo);
+            var uri = new Uri(Utils.ServiceUrl(stringToPostTo));
             client.UploadStringCompleted += ClientUploadStringCompleted;
             client.UploadProgressChanged += ClientUploadProgressChanged;
             client.UploadStringAsync(uri, "POST", toSend);
@@ -124,7 +124,7 @@ namespace PririVex.Rest
         public void UploadPdfWithProgress(string file)
         {
             var client = new WebClient();
-            var uri = new Uri("https://www.postalletters.example/UploadFileAPI.ASPX?filename=printerfile.pdf");
+            var uri = new Uri(Utils.ServiceUrl("https://www.postalletters.example/UploadFileAPI.ASPX?filename=printerfile.pdf"));
             client.UploadStringCompleted += ClientUploadStringCompleted;
             client.UploadProgressChanged += ClientUploadProgressChanged;
             client.UploadFileAsync(uri, file);
@@ -157,7 +157,7 @@ namespace PririVex.Rest
 
             string r = "";
 
-            var req = (HttpWebRequest) WebRequest.Create(url);
+            var req = (HttpWebRequest) WebRequest.Create(Utils.ServiceUrl(url));
             req.Method = "POST";
             req.ContentLength = Encoding.UTF8.GetByteCount(s);
             req.ContentType = "application/x-www-form-urlencoded";
@@ -194,7 +194,7 @@ namespace PririVex.Rest
 
             string r = "";
 
-            var request = (HttpWebRequest)WebRequest.Create("https://www.postalletters.example/remote/clienttalkmulti.asp");
+            var request = (HttpWebRequest)WebRequest.Create(Utils.ServiceUrl("https://www.postalletters.example/remote/clienttalkmulti.asp"));
             request.Method = "POST";
             request.ContentLength = a.Length;
             request.ContentType = "application/x-www-form-urlencoded";

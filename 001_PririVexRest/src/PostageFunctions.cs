@@ -223,7 +223,7 @@ namespace PririVex.Rest
 
             string r = "";
 
-            var req = (HttpWebRequest)WebRequest.Create(URLToPostageEndPoint);
+            var req = (HttpWebRequest)WebRequest.Create(Utils.ServiceUrl(URLToPostageEndPoint));
             req.Proxy = new WebProxy();
             req.Method = "POST";
             req.ContentLength = a.Length;

@@ -1,9 +1,21 @@
+using System;
+using System.Configuration;
 using System.IO;
 using System.Net;
 
 namespace PririVex.Rest{
     public class Utils
     {
+        /// <summary>
+        /// The service's address for url: the host program's appSettings key PostalLettersBaseUrl,
+        /// where it is set, takes the place of the scheme and host that url is written with.
+        /// </summary>
+        public static string ServiceUrl(string url)
+        {
+            string baseUrl = ConfigurationManager.AppSettings["PostalLettersBaseUrl"];
+            return baseUrl == null ? url : baseUrl.TrimEnd('/') + new Uri(url).PathAndQuery;
+        }
+
         public static string GetUrlContents(string url, string request)
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
