@@ -22,6 +22,9 @@ from xml.sax.saxutils import escape, quoteattr
 import xml.etree.ElementTree as ET
 
 PORT = 8765
+SOAP = "http://schemas.xmlsoap.org/soap/envelope/"
+API = "http://uk.co.pririvex.www"
+ARRAYS = "http://schemas.microsoft.com/2003/10/Serialization/Arrays"
 with open(os.path.join(os.path.dirname(os.path.abspath(__file__)), "postalletters.json")) as data_file:
     DATA = json.load(data_file, parse_float=Decimal)
 ACCOUNTS = {account["login"]: account for account in DATA["accounts"]}
@@ -192,6 +195,65 @@ def multipart_file(body, content_type):
     return b""
 
 
+def soap_fault(message):
+    return 500, ("<s:Fault><faultcode>s:Client</faultcode><faultstring xml:lang=\"en-GB\">%s</faultstring></s:Fault>"
+                 % escape(message))
+
+
+def submit_letter(letter, account):
+    """Checks and prices a LetterForPosting from its uploaded files; gives the LetterForPostingResult's members."""
+    errors = [] if account else ["The login id or password is wrong"]
+    guids = [guid.text or "" for guid in letter.iterfind("{%s}FileAttachementGUIDs/{%s}string" % (API, ARRAYS))]
+    if not guids:
+        errors.append("No file is attached")
+    errors += ["No uploaded file has the GUID %s" % guid for guid in guids if guid not in UPLOADS]
+    if not letter.findtext("{%s}Addresses/{%s}AddressForPosting/{%s}Addressee_Name" % (API, API, API), "").strip():
+        errors.append("The first address has no name")
+    letter_id, cost = None, Decimal(0)
+    if not errors:
+        priced_as = DATA["soapLetter"]
+        cost = total(priced_as["zone"], priced_as["paper"], sum(UPLOADS[guid] for guid in guids), 0, priced_as["envelope"])
+        letter_id = charge(account, cost)
+        if letter_id is None:
+            errors.append("There are not enough funds in the account")
+            cost = Decimal(0)
+    members = "<CostOfLetter>%s</CostOfLetter>" % money(cost)
+    members += "<ErrorMessages xmlns:b=\"%s\">%s</ErrorMessages>" % (
+        ARRAYS, "".join("<b:string>%s</b:string>" % escape(error) for error in errors))
+    members += "<FundsLeftInYourAccount>%s</FundsLeftInYourAccount>" % money(account["funds"] if account else Decimal(0))
+    if letter_id:
+        members += "<LetterId>%s</LetterId>" % letter_id
+    return members + "<Status>%s</Status>" % ("Not sent" if errors else "Queued for printing")
+
+
+def soap(action, body):
+    """(status, body of the envelope) for one operation of the SOAP service ILetterCustomerAPI."""
+    operation = ET.fromstring(body).find("{%s}Body" % SOAP)[0]
+    name = action.strip('"').rpartition("/")[2]
+    account = account_of(operation.findtext("{%s}username" % API), operation.findtext("{%s}password" % API))
+    if name == "Alive":
+        result = "<AliveResult>true</AliveResult>"
+    elif name == "AuthenticateUser":
+        if account is None:
+            return soap_fault("The login id or password is wrong")
+        result = ""
+    elif name == "UploadDocument":
+        if account is None:
+            return soap_fault("The login id or password is wrong")
+        filename = operation.findtext("{%s}filename" % API, "")
+        stored = upload(base64.b64decode(operation.findtext("{%s}fileContent" % API, "")))
+        guid = stored[0] if stored else str(uuid.UUID(int=0))
+        result = ("<UploadDocumentResult><ID>%d</ID><filename>%s</filename><guid>%s</guid><wasUploaded>%s</wasUploaded>"
+                  "</UploadDocumentResult>" % (len(UPLOADS) if stored else 0, escape(filename), guid,
+                                               "true" if stored else "false"))
+    elif name == "SendSubmitLetterForPosting":
+        letter = operation.find("{%s}letterForPosting" % API)
+        result = "<%sResult>%s</%sResult>" % (name, submit_letter(letter, account), name)
+    else:
+        return soap_fault("No operation %s" % name)
+    return 200, "<%sResponse xmlns=\"%s\">%s</%sResponse>" % (name, API, result, name)
+
+
 class Handler(BaseHTTPRequestHandler):
     protocol_version = "HTTP/1.1"
 
@@ -233,6 +295,9 @@ class Handler(BaseHTTPRequestHandler):
             if stored is None:
                 return self.answer(200, "The file is not a PDF", "text/plain")
             return self.answer(200, "{\"fileGuid\":\"%s\",\"pages\":%d}" % stored, "application/json")
+        if path == "/lettercustomerapi.svc":
+            status, inner = soap(self.headers.get("SOAPAction", ""), body)
+            return self.answer(status, "<s:Envelope xmlns:s=\"%s\"><s:Body>%s</s:Body></s:Envelope>" % (SOAP, inner))
         return self.answer(404, "Not found", "text/plain")
 
 
