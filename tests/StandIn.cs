@@ -24,8 +24,11 @@ namespace Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
-            // It prints its one line once it listens.
-            _process.StandardOutput.ReadLine();
+            // It prints its one line once it listens, and nothing when the port is taken.
+            if (_process.StandardOutput.ReadLine() == null)
+            {
+                throw new InvalidOperationException("The stand-in did not start on port " + port);
+            }
         }
 
         public static string WritePdf(int pages)
