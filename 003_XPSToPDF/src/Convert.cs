@@ -57,21 +57,23 @@ namespace XPSToPDF
                     if (imageOfCurrentXpsPage != null)
                     {
                         PdfPage pdfPage = pdfDoc.AddPage();
+                        // PDFsharp 6 neither takes Undefined as a page size nor gives the size back,
+                        // so the matched size is kept here and set on the page only when it is a standard one.
+                        PdfSharp.PageSize pageSize = sizeToMatch;
 
                         if (matchSize)
                         {
-                            pdfPage.Size = this.MatchXpsPageSize(bitMapSize);
+                            pageSize = this.MatchXpsPageSize(bitMapSize);
                         }
                         else
                         {
-                            pdfPage.Size = sizeToMatch;
                             applyScaling = false;
                         }
 
                         // An Undefined size means no standard size matched, so the page takes the
                         // XPS page size and the image is fitted by aspect ratio instead of
                         // stretched.
-                        if (pdfPage.Size == PdfSharp.PageSize.Undefined)
+                        if (pageSize == PdfSharp.PageSize.Undefined)
                         {
                             pdfPage.Size = PdfSharp.PageSize.A4;
                             // The 72/96 factor turns the page's WPF units into PDF points, so a
@@ -79,6 +81,10 @@ namespace XPSToPDF
                             pdfPage.Width = (XUnit)(bitMapSize.Width * WidthAspect / HeightAspect);
                             pdfPage.Height = (XUnit)(bitMapSize.Height * WidthAspect / HeightAspect);
                             applyScaling = true;
+                        }
+                        else
+                        {
+                            pdfPage.Size = pageSize;
                         }
 
                         XGraphics pdfPageGraphicCanvas = XGraphics.FromPdfPage(pdfPage);
