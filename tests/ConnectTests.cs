@@ -11,7 +11,7 @@ namespace Tests
     {
         private readonly Connect _connect = new Connect();
 
-        private static LetterEntity Letter(string password, string receiverName)
+        internal static LetterEntity Letter(string password, string receiverName)
         {
             return new LetterEntity
             {
@@ -94,6 +94,7 @@ namespace Tests
             // 0.85 postage + 0.30 service charge + 2 pages at 0.05 + 0.10 envelope
             Assert.Contains("<LetterCost>1.35</LetterCost>", _connect.SendLetterAsHTML(post("letters1")));
             Assert.Equal("101: The login id or password is wrong", _connect.SendLetterAsHTML(post("wrong")));
+            Assert.Contains("<LetterTo>Zoë</LetterTo>", _connect.SendLetterAsHTML(post("letters1").Replace("=Bob", "=Zoë")));
         }
 
         [Fact]
@@ -102,6 +103,13 @@ namespace Tests
             var pdf = StandIn.WritePdf(1);
             long bytesSent = 0;
             var replied = new ManualResetEventSlim();
+            LetterSendResponse reply = null;
+            var completed = new ManualResetEventSlim();
+            _connect.LetterSendingComplete += e =>
+            {
+                reply = e;
+                completed.Set();
+            };
             _connect.LetterSendingProgress += (sender, e) =>
             {
                 if (e.TotalBytesToReceive > 0 && e.BytesReceived == e.TotalBytesToReceive)
@@ -115,6 +123,8 @@ namespace Tests
 
             Assert.True(replied.Wait(10000));
             Assert.True(bytesSent > new FileInfo(pdf).Length);
+            Assert.True(completed.Wait(10000));
+            Assert.Contains("\"pages\":1", reply.Status);
         }
     }
 }

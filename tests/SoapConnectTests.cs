@@ -25,6 +25,10 @@ namespace Tests
         [Fact]
         public void SendLetterUploadsThePdfThenPostsTheLetter()
         {
+            // A letter sent with no one listening is posted all the same: carol's 10.00 goes down by its 1.35.
+            new SoapConnect("carol", "soap333", BaseUrl, "Tests").SendLetter(LetterTo("Carol"), StandIn.WritePdf(2));
+            Assert.True(SpinWait.SpinUntil(() => new LetterCustomerAPIClient()
+                .SendSubmitLetterForPosting(LetterTo("Carol"), "carol", "soap333").FundsLeftInYourAccount == 8.65m, 10000));
             var soap = new SoapConnect("carol", "soap333", BaseUrl, "Tests");
             LetterSendResponse reply = null;
             var done = new ManualResetEventSlim();
@@ -39,9 +43,9 @@ namespace Tests
             Assert.True(done.Wait(10000));
             Assert.StartsWith("PL", reply.LetterId);
             Assert.Equal("Carol", reply.LetterTo);
-            // 0.85 postage + 0.30 service charge + 2 pages at 0.05 + 0.10 envelope, from carol's 10.00
+            // 0.85 postage + 0.30 service charge + 2 pages at 0.05 + 0.10 envelope, from carol's 8.65
             Assert.Equal(1.35m, reply.LetterCost);
-            Assert.Equal(8.65m, reply.FundLeftInUsersAccount);
+            Assert.Equal(7.30m, reply.FundLeftInUsersAccount);
             Assert.Equal("Queued for printing", reply.Status);
             Assert.Empty(reply.Errors);
         }
@@ -56,6 +60,7 @@ namespace Tests
             Assert.Equal("abc", result.FileGuid);
             Assert.Equal(3, result.Pages);
             Assert.Throws<FileUploadExeption>(() => soap.TranslateStringToFileUploadResult("The file is not a PDF"));
+            Assert.Throws<FileUploadExeption>(() => soap.TranslateStringToFileUploadResult("{\"error\":\"The file is too large\"}"));
         }
 
         [Fact]

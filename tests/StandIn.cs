@@ -46,6 +46,7 @@ namespace Tests
         public void Dispose()
         {
             _process.Kill();
+            _process.WaitForExit();
             _process.Dispose();
         }
     }

@@ -125,7 +125,7 @@ namespace PririVex.Rest
         {
             var client = new WebClient();
             var uri = new Uri(Utils.ServiceUrl("https://www.postalletters.example/UploadFileAPI.ASPX?filename=printerfile.pdf"));
-            client.UploadStringCompleted += ClientUploadStringCompleted;
+            client.UploadFileCompleted += ClientUploadFileCompleted;
             client.UploadProgressChanged += ClientUploadProgressChanged;
             client.UploadFileAsync(uri, file);
         }
@@ -134,11 +134,32 @@ namespace PririVex.Rest
         {
             if (LetterSendingComplete != null)
             {
+                // A send that failed has no reply to read, so its error is handed on instead.
+                if (e.Error != null)
+                {
+                    LetterSendingComplete(ErrorResponse(e.Error));
+                    return;
+                }
                 var xml = e.Result;
                 var reply = TranslateLetterResponse(xml);
                 LetterSendingComplete(reply);
             }
                 
+        }
+
+        void ClientUploadFileCompleted(object sender, UploadFileCompletedEventArgs e)
+        {
+            if (LetterSendingComplete != null)
+            {
+                // The upload's reply is no letter, so it is handed on as the status.
+                LetterSendingComplete(e.Error != null ? ErrorResponse(e.Error)
+                    : new LetterSendResponse { Status = Encoding.UTF8.GetString(e.Result), Errors = new LetterErrors[0] });
+            }
+        }
+
+        private static LetterSendResponse ErrorResponse(Exception error)
+        {
+            return new LetterSendResponse { Errors = new[] { new LetterErrors { ErrorCode = "0", ErrorMessage = error.Message } } };
         }
 
         void ClientUploadProgressChanged(object sender, UploadProgressChangedEventArgs e)
@@ -196,7 +217,7 @@ namespace PririVex.Rest
 
             var request = (HttpWebRequest)WebRequest.Create(Utils.ServiceUrl("https://www.postalletters.example/remote/clienttalkmulti.asp"));
             request.Method = "POST";
-            request.ContentLength = a.Length;
+            request.ContentLength = Encoding.UTF8.GetByteCount(a);
             request.ContentType = "application/x-www-form-urlencoded";
 
             StreamWriter stOut = null;
@@ -228,6 +249,10 @@ namespace PririVex.Rest
                     r = webresult;
                     Console.WriteLine("Status Code : {0}", ((HttpWebResponse)ex.Response).StatusCode);
                     Console.WriteLine("Error Result:" + webresult);
+                }
+                else
+                {
+                    throw;
                 }
             }
 

@@ -125,7 +125,7 @@ namespace PririVex.Rest
             query.Append("method=getPaperBasedOnZoneAndPrintType&str=");
             query.Append(zoneId);
             query.Append(",");
-            query.Append(Uri.EscapeUriString(printerType));
+            query.Append(Uri.EscapeDataString(printerType));
 
             var response = SendRequest(query.ToString());
 
@@ -226,7 +226,7 @@ namespace PririVex.Rest
             var req = (HttpWebRequest)WebRequest.Create(Utils.ServiceUrl(URLToPostageEndPoint));
             req.Proxy = new WebProxy();
             req.Method = "POST";
-            req.ContentLength = a.Length;
+            req.ContentLength = Encoding.UTF8.GetByteCount(a);
             req.ContentType = "application/x-www-form-urlencoded";
 
             StreamWriter stOut = null;
@@ -240,7 +240,7 @@ namespace PririVex.Rest
             {
                 webResponse = (HttpWebResponse)req.GetResponse();
             }
-            catch (WebException wex)
+            catch (WebException wex) when (wex.Response != null)
             {
                 webResponse = wex.Response as HttpWebResponse;
             }

@@ -52,7 +52,8 @@ namespace PririVex.Rest{
 
         void Client_UploadFileCompleted(object sender, UploadFileCompletedEventArgs e)
         {
-            if (LetterSendingComplete != null)
+            LetterSendResponse reply;
+            if (e.Error == null)
             {
                 var response = Encoding.Default.GetString(e.Result);
                 var fileResult = TranslateStringToFileUploadResult(response);    
@@ -63,8 +64,16 @@ namespace PririVex.Rest{
 
                 var _resultDetais = _pririVexAPI.SendSubmitLetterForPosting(_letterEntityToSend, _userName, _password);
 
-                var reply = TranslateLetterResponse(_resultDetais, _letterEntityToSend.Addresses[0].Addressee_Name);
+                reply = TranslateLetterResponse(_resultDetais, _letterEntityToSend.Addresses[0].Addressee_Name);
+            }
+            else
+            {
+                // A failed upload has no reply to read, so its error is handed on instead.
+                reply = new LetterSendResponse { Errors = new[] { new LetterErrors { ErrorCode = "0", ErrorMessage = e.Error.Message } } };
+            }
 
+            if (LetterSendingComplete != null)
+            {
                 LetterSendingComplete(reply);
             }
         }
@@ -74,7 +83,7 @@ namespace PririVex.Rest{
 
         public FileUploadResult TranslateStringToFileUploadResult(string response)
         {
-            if (!response.Contains("}") && !response.Contains("{") && !response.Contains("fileGuid") && !response.Contains("pages"))
+            if (!response.Contains("}") || !response.Contains("{") || !response.Contains("fileGuid") || !response.Contains("pages"))
             {
                 throw new FileUploadExeption("There was a problem uploading your file: " + response);
             }

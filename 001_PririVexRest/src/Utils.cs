@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Net;
+using System.Text;
 
 namespace PririVex.Rest{
     public class Utils
@@ -26,7 +27,7 @@ namespace PririVex.Rest{
             var req = (HttpWebRequest)WebRequest.Create(url);
             req.Proxy = new WebProxy();
             req.Method = "POST";
-            req.ContentLength = a.Length;
+            req.ContentLength = Encoding.UTF8.GetByteCount(a);
             req.ContentType = "application/x-www-form-urlencoded";
 
             StreamWriter stOut = null;
@@ -40,7 +41,7 @@ namespace PririVex.Rest{
             {
                 webResponse = (HttpWebResponse)req.GetResponse();
             }
-            catch (WebException wex)
+            catch (WebException wex) when (wex.Response != null)
             {
                 webResponse = wex.Response as HttpWebResponse;
             }
