@@ -47,9 +47,10 @@ namespace XPSToPDF
 
                     BitmapFrame outputFrame = BitmapFrame.Create(rederTargetBitMapXpsPageAsImage);
                     pngEncoder.Frames.Add(outputFrame);
-                    // The encoder leaves the stream position at the end; the XImage is still
-                    // read from this stream, so it has to stay open until the page is drawn.
+                    // The encoder leaves the stream position at the end, so it is rewound; the XImage
+                    // is read from this stream, so it has to stay open until the page is drawn.
                     pngEncoder.Save(msTemp);
+                    msTemp.Position = 0;
 
                     // The PNG is read again as an XImage because PDFsharp draws XImage objects;
                     // a null result skips the page, so no PDF page is added for it.
@@ -241,9 +242,8 @@ namespace XPSToPDF
                 }
                 catch (Exception)
                 {
-                    // A page that cannot be fetched yields null, and the caller passes that
-                    // straight to BitmapFrame.Create.
-                    return null;
+                    // A page that cannot be fetched throws its own error on to the caller.
+                    throw;
                 }
 
                 // At 96 dpi one WPF unit is one pixel, so 300 dpi gives a factor of 3.125 and a
