@@ -79,11 +79,11 @@ namespace PririVex.Rest
 
                     if (errorNode != null)
                     {
-                        XmlNodeList errors_ = errorNode.SelectNodes("errMessage");
+                        XmlNodeList errorMessageNodes = errorNode.SelectNodes("errMessage");
 
-                        if (errors_ != null)
+                        if (errorMessageNodes != null)
                         {
-                            foreach (XmlNode node in errors_)
+                            foreach (XmlNode node in errorMessageNodes)
                             {
                                 errors.Add(new LetterErrors
                                 {
@@ -103,8 +103,7 @@ namespace PririVex.Rest
 
         public string SendLetter(LetterEntity letterEntityToSend)
         {
-            string toSend = letterEntityToSend.XMLData;
-            return SendLetter(toSend);
+            return SendLetter(letterEntityToSend.XMLData);
         }
 
         public void SendLetterWithProgress(LetterEntity letterEntityToSend)
@@ -174,19 +173,17 @@ namespace PririVex.Rest
         {
             const string url = "https://www.postalletters.example/remote/filepostMulti.asp";
 
-            string s = xmlData;
-
-            string r = "";
+            string reply = "";
 
             var req = (HttpWebRequest) WebRequest.Create(Utils.ServiceUrl(url));
             req.Method = "POST";
-            req.ContentLength = Encoding.UTF8.GetByteCount(s);
+            req.ContentLength = Encoding.UTF8.GetByteCount(xmlData);
             req.ContentType = "application/x-www-form-urlencoded";
 
             StreamWriter requestWriter = null;
 
             requestWriter = new StreamWriter(req.GetRequestStream());
-            requestWriter.Write(s);
+            requestWriter.Write(xmlData);
             requestWriter.Close();
 
             HttpWebResponse webResponse;
@@ -201,29 +198,28 @@ namespace PririVex.Rest
 
             using (var responseReader = new StreamReader(webResponse.GetResponseStream()))
             {
-                r = responseReader.ReadToEnd();
+                reply = responseReader.ReadToEnd();
                 responseReader.Close();
             }
 
-            return r;
+            return reply;
         }
 
         public string SendLetterAsHTML(string letterPost)
         {
-            string a = letterPost;
-            a = "cmd=SendLetter" + a;
+            string form = "cmd=SendLetter" + letterPost;
 
-            string r = "";
+            string reply = "";
 
             var request = (HttpWebRequest)WebRequest.Create(Utils.ServiceUrl("https://www.postalletters.example/remote/clienttalkmulti.asp"));
             request.Method = "POST";
-            request.ContentLength = Encoding.UTF8.GetByteCount(a);
+            request.ContentLength = Encoding.UTF8.GetByteCount(form);
             request.ContentType = "application/x-www-form-urlencoded";
 
             StreamWriter stOut = null;
 
             stOut =	new StreamWriter(request.GetRequestStream());
-            stOut.Write(a);
+            stOut.Write(form);
             stOut.Close();
 
             HttpWebResponse response = null;
@@ -234,7 +230,7 @@ namespace PririVex.Rest
 
                 using (var responseReader = new StreamReader(response.GetResponseStream()))
                 {
-                    r = responseReader.ReadToEnd();
+                    reply = responseReader.ReadToEnd();
                     responseReader.Close();
                 }
             }
@@ -246,7 +242,7 @@ namespace PririVex.Rest
                 {
                     var httpWebResponse = (HttpWebResponse)ex.Response;
                     var webresult = ReadResponseStream(httpWebResponse.GetResponseStream());
-                    r = webresult;
+                    reply = webresult;
                     Console.WriteLine("Status Code : {0}", ((HttpWebResponse)ex.Response).StatusCode);
                     Console.WriteLine("Error Result:" + webresult);
                 }
@@ -256,7 +252,7 @@ namespace PririVex.Rest
                 }
             }
 
-            return r;
+            return reply;
         }
 
         private string ReadResponseStream(Stream receiveStream)

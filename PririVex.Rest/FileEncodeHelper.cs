@@ -17,7 +17,7 @@ namespace PririVex.Rest
 
                 inByteArray = new byte[inFile.Length];
 
-                long x = inFile.Read(inByteArray, 0, (int)inFile.Length);
+                inFile.Read(inByteArray, 0, (int)inFile.Length);
 
                 inFile.Close(); 
             }

@@ -163,7 +163,7 @@ namespace PririVex.Rest
         {
             set
             {
-                alterNode("SenderAddress", value.ToString());
+                alterNode("SenderAddress", value);
             }
         }
         public string pathToPDFFile
@@ -198,13 +198,13 @@ namespace PririVex.Rest
         }
         private XmlElement AppendNode(string nodeName, string nodeValue)
         {
-            XmlElement clientNode = _xmldoc.CreateElement("", nodeName, "");
-            XmlText clientValue = _xmldoc.CreateTextNode(nodeValue);
+            XmlElement node = _xmldoc.CreateElement("", nodeName, "");
+            XmlText text = _xmldoc.CreateTextNode(nodeValue);
 
-            clientNode.AppendChild(clientValue);
-            _xmldoc.ChildNodes.Item(1).AppendChild(clientNode);
+            node.AppendChild(text);
+            _xmldoc.ChildNodes.Item(1).AppendChild(node);
 
-            return clientNode;
+            return node;
         }
         private void alterNode(string nodeName , string nodeValue)
         {

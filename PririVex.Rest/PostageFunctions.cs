@@ -52,7 +52,7 @@ namespace PririVex.Rest
         public PrintType[] GetZoneOffers(int zoneId)
         {
             var types = new List<PrintType>();
-            var types2 = new List<PrintType>();
+            var offers = new List<PrintType>();
 
             var query = new StringBuilder();
             query.Append("method=getZoneOffers&str=");
@@ -79,15 +79,15 @@ namespace PririVex.Rest
             }
             if (types.Count > 0)
             {
-                types2.Add(new PrintType
+                offers.Add(new PrintType
                                {
                                    Cost = 0,
                                    ItemId = "0",
                                    Name = ""
                                });
-                types2.AddRange(types);
+                offers.AddRange(types);
             }
-            return types2.ToArray();
+            return offers.ToArray();
 
         }
 
@@ -219,20 +219,18 @@ namespace PririVex.Rest
 
         public string SendRequest(string request)
         {
-            string a = request;
-
-            string r = "";
+            string reply = "";
 
             var req = (HttpWebRequest)WebRequest.Create(Utils.ServiceUrl(URLToPostageEndPoint));
             req.Proxy = new WebProxy();
             req.Method = "POST";
-            req.ContentLength = Encoding.UTF8.GetByteCount(a);
+            req.ContentLength = Encoding.UTF8.GetByteCount(request);
             req.ContentType = "application/x-www-form-urlencoded";
 
             StreamWriter stOut = null;
 
             stOut = new StreamWriter(req.GetRequestStream());
-            stOut.Write(a);
+            stOut.Write(request);
             stOut.Close();
 
             HttpWebResponse webResponse;
@@ -247,11 +245,11 @@ namespace PririVex.Rest
 
             using (var responseReader = new StreamReader(webResponse.GetResponseStream()))
             {
-                r = responseReader.ReadToEnd();
+                reply = responseReader.ReadToEnd();
                 responseReader.Close();
             }
 
-            return r;
+            return reply;
         }
     }
 }

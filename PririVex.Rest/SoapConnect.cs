@@ -34,7 +34,7 @@ namespace PririVex.Rest{
         {
             _letterEntityToSend = letterEntityToSend;
             _letterEntityToSend.SourceClient = clientVersion;
-            var attachedFile = LoadBinaryFileAsByteArray(pathToFile); ;
+            LoadBinaryFileAsByteArray(pathToFile);
 
             UploadPdfWithProgress(pathToFile);
         }
@@ -62,9 +62,9 @@ namespace PririVex.Rest{
                 fileGuids.Add(fileResult.FileGuid);
                 _letterEntityToSend.FileAttachementGUIDs = fileGuids.ToArray();
 
-                var _resultDetais = _pririVexAPI.SendSubmitLetterForPosting(_letterEntityToSend, _userName, _password);
+                var resultDetails = _pririVexAPI.SendSubmitLetterForPosting(_letterEntityToSend, _userName, _password);
 
-                reply = TranslateLetterResponse(_resultDetais, _letterEntityToSend.Addresses[0].Addressee_Name);
+                reply = TranslateLetterResponse(resultDetails, _letterEntityToSend.Addresses[0].Addressee_Name);
             }
             else
             {

@@ -20,20 +20,18 @@ namespace PririVex.Rest{
         public static string GetUrlContents(string url, string request)
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
-            string a = request;
-
-            string r = "";
+            string reply = "";
 
             var req = (HttpWebRequest)WebRequest.Create(url);
             req.Proxy = new WebProxy();
             req.Method = "POST";
-            req.ContentLength = Encoding.UTF8.GetByteCount(a);
+            req.ContentLength = Encoding.UTF8.GetByteCount(request);
             req.ContentType = "application/x-www-form-urlencoded";
 
             StreamWriter stOut = null;
 
             stOut = new StreamWriter(req.GetRequestStream());
-            stOut.Write(a);
+            stOut.Write(request);
             stOut.Close();
 
             HttpWebResponse webResponse;
@@ -48,11 +46,11 @@ namespace PririVex.Rest{
 
             using (var responseReader = new StreamReader(webResponse.GetResponseStream()))
             {
-                r = responseReader.ReadToEnd();
+                reply = responseReader.ReadToEnd();
                 responseReader.Close();
             }
 
-            return r;
+            return reply;
         }
     }
 }
