@@ -13,8 +13,8 @@ namespace XPSToPDF
 {
     public class Convert
     {
-        const double WidthAspect = 72;
-        const double HeightAspect = 96;
+        const double PointsPerInch = 72;
+        const double WpfUnitsPerInch = 96;
 
         int _resolution = 300;
 
@@ -43,9 +43,9 @@ namespace XPSToPDF
 
                     // Call the image extractor method and assign the return to a 
                     // Windows BitMap.
-                    RenderTargetBitmap rederTargetBitMapXpsPageAsImage = GetPageAsBitmap(this._resolution, ref bitMapSize, xpsTempPaginator, i);
+                    RenderTargetBitmap renderTargetBitMapXpsPageAsImage = GetPageAsBitmap(this._resolution, ref bitMapSize, xpsTempPaginator, i);
 
-                    BitmapFrame outputFrame = BitmapFrame.Create(rederTargetBitMapXpsPageAsImage);
+                    BitmapFrame outputFrame = BitmapFrame.Create(renderTargetBitMapXpsPageAsImage);
                     pngEncoder.Frames.Add(outputFrame);
                     // The encoder leaves the stream position at the end, so it is rewound; the XImage
                     // is read from this stream, so it has to stay open until the page is drawn.
@@ -79,8 +79,8 @@ namespace XPSToPDF
                             pdfPage.Size = PdfSharp.PageSize.A4;
                             // The 72/96 factor turns the page's WPF units into PDF points, so a
                             // 1056 x 816 page gives a 792 x 612 point page.
-                            pdfPage.Width = (XUnit)(bitMapSize.Width * WidthAspect / HeightAspect);
-                            pdfPage.Height = (XUnit)(bitMapSize.Height * WidthAspect / HeightAspect);
+                            pdfPage.Width = (XUnit)(bitMapSize.Width * PointsPerInch / WpfUnitsPerInch);
+                            pdfPage.Height = (XUnit)(bitMapSize.Height * PointsPerInch / WpfUnitsPerInch);
                             applyScaling = true;
                         }
                         else
@@ -119,7 +119,7 @@ namespace XPSToPDF
 
             // Without scaling, the image is stretched to the full page, which suits a matched
             // standard size whose proportions already agree with the page.
-            if (stretchDocument.Equals(false))
+            if (!stretchDocument)
             {
                 drawingRect.Width = (int)(double)pdfPage.Width;
                 drawingRect.Height = (int)(double)pdfPage.Height;
@@ -134,12 +134,12 @@ namespace XPSToPDF
                 // the image keeps its proportions and is anchored at the top left.
                 if (pageRatio > imageRatioxpsDocument)
                 {
-                    drawingRect.Width = (int)((double)pdfPage.Width * 1.0);
+                    drawingRect.Width = (int)(double)pdfPage.Width;
                     drawingRect.Height = (int)(drawingRect.Width * imageRatioxpsDocument);
                 }
                 else
                 {
-                    drawingRect.Height = (int)((double)pdfPage.Height * 1.0);
+                    drawingRect.Height = (int)(double)pdfPage.Height;
                     drawingRect.Width = (int)(drawingRect.Height / imageRatioxpsDocument);
                 }
             }
@@ -155,8 +155,6 @@ namespace XPSToPDF
         /// <returns>A Processed XImage, or null if the stream could not be read</returns>
         static XImage CreateGdiImage(Stream stream)
         {
-            XImage wImage = null;
-
             try
             {
                 // Any failure while decoding is swallowed and reported as null.
@@ -166,7 +164,7 @@ namespace XPSToPDF
             {
             }
 
-            return wImage;
+            return null;
         }
 
         PdfSharp.PageSize MatchXpsPageSize(System.Windows.Size inputSize)
@@ -193,13 +191,13 @@ namespace XPSToPDF
             double width = standardSize.Width;
 
             // The size we wish to check
-            double widthCalculated = inputSize.Width * WidthAspect / HeightAspect;
+            double widthCalculated = inputSize.Width * PointsPerInch / WpfUnitsPerInch;
 
             // The size we expect
             double height = standardSize.Height;
 
             // The size we wish to check
-            double heightCalculated = inputSize.Height * WidthAspect / HeightAspect;
+            double heightCalculated = inputSize.Height * PointsPerInch / WpfUnitsPerInch;
 
             // A size matches a standard one when both width and height, after the 72/96 scaling,
             // fall strictly within 2 points of it; for example 794 x 1123 becomes about 595.5 x
@@ -248,7 +246,7 @@ namespace XPSToPDF
 
                 // At 96 dpi one WPF unit is one pixel, so 300 dpi gives a factor of 3.125 and a
                 // 816-unit-wide page renders 2550 pixels wide.
-                double convertQuality = resolution / 96;
+                double convertQuality = resolution / WpfUnitsPerInch;
                 Rect bounds = new Rect(page.Size);
 
                 RenderTargetBitmap rtb = new RenderTargetBitmap((int)Math.Round(bounds.Width * convertQuality),
@@ -284,9 +282,9 @@ namespace XPSToPDF
 
             // Call the image extractor method and assign the return to a 
             // Windows BitMap.
-            RenderTargetBitmap rederTargetBitMapXpsPageAsImage = GetPageAsBitmap(90, ref bitMapSize, xpsTempPaginator, pageNumber);
+            RenderTargetBitmap renderTargetBitMapXpsPageAsImage = GetPageAsBitmap(90, ref bitMapSize, xpsTempPaginator, pageNumber);
 
-            BitmapFrame outputFrame = BitmapFrame.Create(rederTargetBitMapXpsPageAsImage);
+            BitmapFrame outputFrame = BitmapFrame.Create(renderTargetBitMapXpsPageAsImage);
             pngEncoder.Frames.Add(outputFrame);
             pngEncoder.Save(ms);
 
