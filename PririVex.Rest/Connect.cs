@@ -156,7 +156,7 @@ namespace PririVex.Rest
             }
         }
 
-        private static LetterSendResponse ErrorResponse(Exception error)
+        internal static LetterSendResponse ErrorResponse(Exception error)
         {
             return new LetterSendResponse { Errors = new[] { new LetterErrors { ErrorCode = "0", ErrorMessage = error.Message } } };
         }

@@ -69,7 +69,7 @@ namespace PririVex.Rest{
             else
             {
                 // A failed upload has no reply to read, so its error is handed on instead.
-                reply = new LetterSendResponse { Errors = new[] { new LetterErrors { ErrorCode = "0", ErrorMessage = e.Error.Message } } };
+                reply = Connect.ErrorResponse(e.Error);
             }
 
             if (LetterSendingComplete != null)
